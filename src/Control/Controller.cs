@@ -487,9 +487,11 @@ namespace TeldaDor.Control
                     languageData = availableLanguages.localizations[i];
                     mainForm.Localize(languageData);
                     mainForm.updateMenuItemCheckedStatus(languageData.Language);
-                    // Localize may rebuild the effects choices, so the current selection is set
-                    // again after it.
+                    // Localize rebuilds the colour depth, effects and log level choices, so the
+                    // current selections are set again after it.
+                    mainForm.SetMaxColorDepth(vc.MaxColorDepth);
                     mainForm.SetAdditionalEffects(vc.UseAdditionalEffects);
+                    mainForm.SetLogLevel(vc.LogLevel);
                     break;
                 }
             }

@@ -112,12 +112,14 @@ namespace TeldaDor.View
         public void SetMusicVolume(int volume)
         {
             // Clamps to the control range, for example 150 becomes 100 and -5 becomes 0. Setting
-            // Value raises ValueChanged, so the clamped number goes back to the controller.
+            // Value raises ValueChanged only when the shown number changes, so the clamped number
+            // is also handed back to the controller directly.
             this.numericUpDownMusicVolume.Value = (volume < numericUpDownMusicVolume.Minimum)
                 ? numericUpDownMusicVolume.Minimum
                 : (volume > numericUpDownMusicVolume.Maximum)
                     ? numericUpDownMusicVolume.Maximum
                     : volume;
+            this.controller.SetMusicVolume((int)this.numericUpDownMusicVolume.Value);
         }
 
         public void SetSoundVolume(int volume)
@@ -127,6 +129,7 @@ namespace TeldaDor.View
                 : (volume > numericUpDownSoundVolume.Maximum)
                     ? numericUpDownSoundVolume.Maximum
                     : volume;
+            this.controller.SetSoundVolume((int)this.numericUpDownSoundVolume.Value);
         }
 
         public void SetSpeechVolume(int volume)
@@ -136,6 +139,7 @@ namespace TeldaDor.View
                 : (volume > numericUpDownSpeechVolume.Maximum)
                     ? numericUpDownSpeechVolume.Maximum
                     : volume;
+            this.controller.SetSpeechVolume((int)this.numericUpDownSpeechVolume.Value);
         }
 
         public void SetMovieVolume(int volume)
@@ -145,6 +149,7 @@ namespace TeldaDor.View
                 : (volume > numericUpDownMovieVolume.Maximum)
                     ? numericUpDownMovieVolume.Maximum
                     : volume;
+            this.controller.SetMovieVolume((int)this.numericUpDownMovieVolume.Value);
         }
 
         public void SetMasterVolume(int volume)
@@ -154,6 +159,7 @@ namespace TeldaDor.View
                 : (volume > numericUpDownMasterVolume.Maximum)
                     ? numericUpDownMasterVolume.Maximum
                     : volume;
+            this.controller.SetMasterVolume((int)this.numericUpDownMasterVolume.Value);
         }
 
         public DialogResult SafeShowErrorMessage(string message)

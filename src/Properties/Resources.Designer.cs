@@ -1,0 +1,30 @@
+namespace TeldaDor.Properties
+{
+    /// <summary>
+    /// Typed access to Resources.resx.
+    /// </summary>
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("TeldaDor.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap IconGameFolder
+        {
+            get
+            {
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("IconGameFolder")));
+            }
+        }
+    }
+}
