@@ -99,9 +99,9 @@ namespace TeldaDor.Tests
             }
         }
 
-        private static string SavedLine(string folder, string key)
+        private string SavedLine(string key)
         {
-            return File.ReadAllLines(Path.Combine(folder, "config.ini")).Single(line => line.StartsWith(key));
+            return File.ReadAllLines(Path.Combine(UserFolder, "config.ini")).Single(line => line.StartsWith(key));
         }
 
         [Fact]
@@ -196,14 +196,14 @@ namespace TeldaDor.Tests
 
             Assert.False(Find<ComboBox>(controller, "comboBoxResolution").Enabled);
             controller.MainForm.Close();
-            Assert.Equal("RESOLUTION = DESKTOP", SavedLine(UserFolder, "RESOLUTION"));
-            Assert.Equal("FULLSCREEN = YES", SavedLine(UserFolder, "FULLSCREEN"));
+            Assert.Equal("RESOLUTION = DESKTOP", SavedLine("RESOLUTION"));
+            Assert.Equal("FULLSCREEN = YES", SavedLine("FULLSCREEN"));
 
             controller = Start();
             Find<CheckBox>(controller, "checkBoxFullScreen").Checked = false;
             Find<ComboBox>(controller, "comboBoxResolution").SelectedIndex = 3;
             controller.MainForm.Close();
-            Assert.Equal("RESOLUTION = 1280x720", SavedLine(UserFolder, "RESOLUTION"));
+            Assert.Equal("RESOLUTION = 1280x720", SavedLine("RESOLUTION"));
         }
 
         [Fact]
