@@ -218,6 +218,7 @@ namespace TeldaDor.Control
         public static void Write(IxriliaConfig vc, Stream s)
         {
             StreamWriter sw = new StreamWriter(s);
+            sw.WriteLine(LineFile);
             sw.WriteLine(CommentFullScreen);
             sw.WriteLine(LineFullScreen + (vc.FullScreen ? ValueYes : ValueNo));			//-- fullscreen mode
             sw.WriteLine(CommentResolution);

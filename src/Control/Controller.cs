@@ -448,7 +448,7 @@ namespace TeldaDor.Control
         private void InitializeChoosenLanguage()
         {
             //initialize setting with default languag
-            languageData = availableLanguages.localizations[1];
+            languageData = availableLanguages.localizations[Math.Min(1, availableLanguages.localizations.Count - 1)];
             bool found = false;
 
             string uiLanguage = CultureInfo.InstalledUICulture.TwoLetterISOLanguageName;

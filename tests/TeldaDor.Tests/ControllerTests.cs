@@ -251,6 +251,7 @@ namespace TeldaDor.Tests
 
             Assert.True(Directory.Exists(Path.Combine(UserFolder, "Screenshots")));
             Assert.Equal(42, SavedConfig().MusicVolume);
+            Assert.Equal("FILE = data.vis", SavedLine("FILE"));
             Assert.Equal(42, Find<NumericUpDown>(Start(), "numericUpDownMusicVolume").Value);
         }
 
