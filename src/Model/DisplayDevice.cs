@@ -26,10 +26,10 @@ namespace TeldaDor.Model
         {
             Cb = 0;
             StateFlags = flags;
-            DeviceName = new string((char)32, 32);
-            DeviceString = new string((char)32, 128);
-            DeviceID = new string((char)32, 128);
-            DeviceKey = new string((char)32, 128);
+            DeviceName = new string(' ', 32);
+            DeviceString = new string(' ', 128);
+            DeviceID = new string(' ', 128);
+            DeviceKey = new string(' ', 128);
             // This comes last so that the size is computed on the finished struct.
             Cb = Marshal.SizeOf(this);
         }
