@@ -224,9 +224,7 @@ namespace TeldaDor.Control
             sw.WriteLine(CommentResolution);
             if (vc.UseDesktopResolution)
             {
-                // This is the same text as LineResolution plus DESKTOP, which Parse finds by
-                // Contains.
-                sw.WriteLine("RESOLUTION = " + ValueDesktop);									//-- resolutions
+                sw.WriteLine(LineResolution + ValueDesktop);									//-- resolutions
             }
             else
             {
