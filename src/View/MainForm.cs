@@ -244,7 +244,7 @@ namespace TeldaDor.View
         {
             // The combo box positions follow this list's order, and those positions are what
             // SetResolution and the change handler exchange with the controller.
-            this.comboBoxResolution.DataSource = resolutions; ;
+            this.comboBoxResolution.DataSource = resolutions;
         }
         #region Event handler
         private void ButtonSaveAndQuit_Click(object sender, EventArgs e)
